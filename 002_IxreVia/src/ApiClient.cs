@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Json;
@@ -9,7 +10,7 @@ using IxreVia.Modules;
 
 internal static class ApiClient
 {
-    public static readonly string ApiBase = "https://server.example";
+    public static readonly string ApiBase = ConfigurationManager.AppSettings["ApiBase"];
 
     public static readonly string ApiPrefix = "t.me";
 
@@ -18,6 +19,7 @@ internal static class ApiClient
     private static readonly string ApiLoginInAdobeMeetingUrl = ApiBase + "/api/v1/login-adobe-meeting-url";
     private static readonly string ApiLoginUser = ApiBase + "/api/v1/login-user";
     private static readonly string ApiStudentClasses = ApiBase + "/api/v1/student-classes";
+    private static readonly string ApiClassFiles = ApiBase + "/api/v1/class-files";
 
     private static async Task<Outcome<TOut>?> Send<TOut, TIn>(string address, TIn content)
     {
@@ -54,6 +56,10 @@ internal static class ApiClient
     internal static async Task<Outcome<LoginInAdobeMeetingURL>?> GetMeetingUrl(GetLoginInAdobeMeetingURL content)
     {
         return await Send<LoginInAdobeMeetingURL, GetLoginInAdobeMeetingURL>(ApiLoginInAdobeMeetingUrl, content).ConfigureAwait(false);
+    }
+    internal static async Task<Outcome<List<GetInfo>>?> GetClassFiles(SendInfo content)
+    {
+        return await Send<List<GetInfo>, SendInfo>(ApiClassFiles, content).ConfigureAwait(false);
     }
 
 

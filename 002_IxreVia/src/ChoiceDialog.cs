@@ -121,7 +121,7 @@ public sealed class ChoiceDialog : Form
 						FlatButton button = (sender as FlatButton);
 
 						// A button tagged "Exit" ends the process before any selection is stored,
-						// as with _titleButton1 and _titleButton3.
+						// as with _titleButton3.
 						if ((button.Tag != null) && (button.Tag as string == "Exit"))
 						{
 							ExitApplication();
@@ -239,7 +239,6 @@ public sealed class ChoiceDialog : Form
 		_titleButton1.Name = "_titleButton1";
 		_titleButton1.Size = new Size(200, 59);
 		_titleButton1.TabIndex = 2;
-		_titleButton1.Tag = "Exit";
 		_titleButton1.Text = "تلاش مجدد";
 		_titleButton1.TextAlign = ContentAlignment.TopCenter;
 		_titleButton1.UseVisualStyleBackColor = true;

@@ -15,7 +15,7 @@ public sealed class ClassListForm : Form
     private List<StudentClasses>? _studentClasses;
 
     private readonly DataGridViewButtonCell _normalButton = new()
-    { FlatStyle = FlatStyle.Popup, Style = { ForeColor = Color.WhiteSmoke, BackColor = Color.Black, Alignment = DataGridViewContentAlignment.MiddleCenter, SelectionForeColor = Color.FromArgb(0x27f57b), SelectionBackColor = Color.FromArgb(32, 32, 32) } };
+    { FlatStyle = FlatStyle.Flat, Style = { ForeColor = Color.WhiteSmoke, BackColor = Color.Black, Alignment = DataGridViewContentAlignment.MiddleCenter, SelectionForeColor = Color.FromArgb(0x27f57b), SelectionBackColor = Color.FromArgb(32, 32, 32) } };
 
     private static Outcome<UserLogin>? _userLoginResponse;
     private static Outcome<List<StudentClasses>>? _getStudentClassesResponse;

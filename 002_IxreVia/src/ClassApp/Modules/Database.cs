@@ -20,7 +20,7 @@ namespace ClassApp.Modules
 		private string _mobile;
 
 		/// <summary>
-		/// The parameterless constructor leaves _writeLock null, so Save and Erase need the
+		/// The parameterless constructor leaves _writeLock null, so Save and Delete need the
 		/// constructor that takes the file path.
 		/// </summary>
 		public Database()
@@ -81,7 +81,7 @@ namespace ClassApp.Modules
 			}
 		}
 
-		public void Erase()
+		public void Delete()
 		{
 			lock (_writeLock)
 			{

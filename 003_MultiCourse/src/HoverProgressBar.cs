@@ -1,0 +1,5 @@
+using Bunifu.UI.WinForms;
+
+public sealed class HoverProgressBar : BunifuProgressBar
+{
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace MultiCourse
+{
+    [DataContract]
+    public abstract class DeviceBase
+    {
+    }
+}
