@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Net.Http;
 using System.Windows.Forms;
 using IxreVia.Modules;
 
@@ -38,13 +37,6 @@ public sealed class AdobeRecordingListForm : Form
         WindowHelpers.EnableDarkTitleBar(Handle);
     }
 
-    private static string GetErrorMessage(Exception? error)
-    {
-        return error is HttpRequestException
-            ? "لطفاً اتصال به اینترنت خود را بررسی کنید!"
-            : "در دسترس قرار نگرفتن سرور و یا اتصال به اینترنت، لطفاً بعدا از طریق نرم افزار اقدام کنید!";
-    }
-
     private void AdobeRecordingListForm_Load(object? sender, EventArgs e)
     {
         var recordings = new Outcome<List<ListOfRecordings>>();
@@ -69,7 +61,7 @@ public sealed class AdobeRecordingListForm : Form
 
         if (recordings.GetValue() == null)
         {
-            ChoiceDialog.ShowMessage(this, GetErrorMessage(recordings.GetError()), "خطای سریع");
+            ChoiceDialog.ShowMessage(this, StudentClassesProvider.GetErrorMessage(recordings.GetError()), "خطای سریع");
 
             Close();
 
@@ -116,7 +108,7 @@ public sealed class AdobeRecordingListForm : Form
             return;
         }
 
-        ChoiceDialog.ShowMessage(this, session.GetValue()?.stringValue ?? GetErrorMessage(null), "خطای سریع");
+        ChoiceDialog.ShowMessage(this, session.GetValue()?.stringValue ?? StudentClassesProvider.GetErrorMessage(null), "خطای سریع");
     }
 
     private void InitializeComponent()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ClassApp.Modules;
@@ -179,11 +178,7 @@ internal static class CacheManager
 
         if (classFiles.GetValue() == null)
         {
-            var errorMessage = classFiles.GetError() is HttpRequestException
-                ? "لطفاً اتصال به اینترنت خود را بررسی کنید!"
-                : "در دسترس قرار نگرفتن سرور و یا اتصال به اینترنت، لطفاً بعدا از طریق نرم افزار اقدام کنید!";
-
-            ChoiceDialog.ShowMessage(null, errorMessage, "خطای سریع");
+            ChoiceDialog.ShowMessage(null, StudentClassesProvider.GetErrorMessage(classFiles.GetError()), "خطای سریع");
 
             return;
         }

@@ -85,11 +85,7 @@ public sealed class DownloadForm : Form
 
             if (!_cancellation.IsCancellationRequested)
             {
-                var errorMessage = exception is HttpRequestException
-                    ? "لطفاً اتصال به اینترنت خود را بررسی کنید!"
-                    : "در دسترس قرار نگرفتن سرور و یا اتصال به اینترنت، لطفاً بعدا از طریق نرم افزار اقدام کنید!";
-
-                ChoiceDialog.ShowMessage(this, errorMessage, "خطای سریع");
+                ChoiceDialog.ShowMessage(this, StudentClassesProvider.GetErrorMessage(exception), "خطای سریع");
             }
 
             DialogResult = DialogResult.Cancel;

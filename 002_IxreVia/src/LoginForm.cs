@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Net.Http;
 using System.Windows.Forms;
 using IxreVia.Modules;
 
@@ -68,11 +67,7 @@ public sealed class LoginForm : Form
 
         if (userLogin == null)
         {
-            var errorMessage = response?.GetError() is HttpRequestException
-                ? "لطفاً اتصال به اینترنت خود را بررسی کنید!"
-                : "در دسترس قرار نگرفتن سرور و یا اتصال به اینترنت، لطفاً بعدا از طریق نرم افزار اقدام کنید!";
-
-            ChoiceDialog.ShowMessage(this, errorMessage, "خطای سریع");
+            ChoiceDialog.ShowMessage(this, StudentClassesProvider.GetErrorMessage(response?.GetError()), "خطای سریع");
 
             return;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -43,5 +44,15 @@ internal static class StudentClassesProvider
         waitDialog.Shown += (_, _) => task.ContinueWith(_ => waitDialog.BeginInvoke(new Action(() => waitDialog.DialogResult = DialogResult.OK)));
 
         return waitDialog.ShowDialog(owner) == DialogResult.OK;
+    }
+
+    /// <summary>
+    /// The message for a call that got no answer: no connection, or no server.
+    /// </summary>
+    public static string GetErrorMessage(Exception? error)
+    {
+        return error is HttpRequestException
+            ? "لطفاً اتصال به اینترنت خود را بررسی کنید!"
+            : "در دسترس قرار نگرفتن سرور و یا اتصال به اینترنت، لطفاً بعدا از طریق نرم افزار اقدام کنید!";
     }
 }
