@@ -42,17 +42,7 @@ public sealed class AdobeRecordingListForm : Form
         var recordings = new Outcome<List<ListOfRecordings>>();
         var request = new UserGetListOfRecordings(_username, _userCode, _classId, _classFolder);
 
-        if (!StudentClassesProvider.CatchDataFromServer(this, () =>
-        {
-            try
-            {
-                recordings = ApiClient.GetRecordings(request).GetAwaiter().GetResult()!;
-            }
-            catch (Exception exception)
-            {
-                recordings.SetError(exception);
-            }
-        }, true))
+        if (!StudentClassesProvider.CatchDataFromServer(this, () => recordings = StudentClassesProvider.Request(() => ApiClient.GetRecordings(request)), true))
         {
             Close();
 

@@ -70,7 +70,9 @@ internal static class CacheManager
 
     public static List<StudentClasses>? LoadStudentClasses(out Response response)
     {
-        if (!File.Exists(GetStudentClassesFile()))
+        var path = GetStudentClassesFile();
+
+        if (!File.Exists(path))
         {
             response = Response.NotFound;
 
@@ -79,7 +81,7 @@ internal static class CacheManager
 
         try
         {
-            var studentClasses = JsonExtensions.FromJson<List<StudentClasses>>(File.ReadAllText(GetStudentClassesFile()));
+            var studentClasses = JsonExtensions.FromJson<List<StudentClasses>>(File.ReadAllText(path));
             response = Response.Loaded;
 
             return studentClasses;
@@ -164,17 +166,7 @@ internal static class CacheManager
         var classFiles = new Outcome<List<GetInfo>>();
         var request = new SendInfo(AppBootstrap.GetDatabase().Username, AppBootstrap.GetToken()!, classId);
 
-        if (!StudentClassesProvider.CatchDataFromServer(null, () =>
-        {
-            try
-            {
-                classFiles = ApiClient.GetClassFiles(request).GetAwaiter().GetResult()!;
-            }
-            catch (Exception exception)
-            {
-                classFiles.SetError(exception);
-            }
-        }, true)) return;
+        if (!StudentClassesProvider.CatchDataFromServer(null, () => classFiles = StudentClassesProvider.Request(() => ApiClient.GetClassFiles(request)), true)) return;
 
         if (classFiles.GetValue() == null)
         {

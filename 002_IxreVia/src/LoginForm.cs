@@ -28,15 +28,7 @@ public sealed class LoginForm : Form
     /// </summary>
     internal static void Authenticate(string username, string password, out Outcome<UserLogin>? response)
     {
-        try
-        {
-            response = ApiClient.LoginUser(new User(CompanyID, PlatFormID, username, password, Environment.MachineName, Application.ProductVersion)).GetAwaiter().GetResult();
-        }
-        catch (Exception exception)
-        {
-            response = new Outcome<UserLogin>();
-            response.SetError(exception);
-        }
+        response = StudentClassesProvider.Request(() => ApiClient.LoginUser(new User(CompanyID, PlatFormID, username, password, Environment.MachineName, Application.ProductVersion)));
     }
 
     protected override void OnHandleCreated(EventArgs e)

@@ -47,6 +47,25 @@ internal static class StudentClassesProvider
     }
 
     /// <summary>
+    /// Waits for a server call; an exception it throws becomes the outcome's error, so callers can
+    /// tell no connection (HttpRequestException) from no server.
+    /// </summary>
+    public static Outcome<T> Request<T>(Func<Task<Outcome<T>?>> call)
+    {
+        try
+        {
+            return call().GetAwaiter().GetResult()!;
+        }
+        catch (Exception exception)
+        {
+            var outcome = new Outcome<T>();
+            outcome.SetError(exception);
+
+            return outcome;
+        }
+    }
+
+    /// <summary>
     /// The message for a call that got no answer: no connection, or no server.
     /// </summary>
     public static string GetErrorMessage(Exception? error)

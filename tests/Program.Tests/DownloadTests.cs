@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -49,6 +50,6 @@ public sealed class DownloadTests
 
         Assert.Equal(Content, File.ReadAllBytes(Path.Combine(_folder, "Physics", "a.txt")));
         Assert.False(File.Exists(Path.Combine(_folder, "Physics", "b.txt")));
-        Assert.Contains("\"UserCode\":\"token-1\"", server.Requests.TryPeek(out var first) ? first.Body : "");
+        Assert.Contains("\"UserCode\":\"token-1\"", server.Requests.First().Body);
     }
 }
