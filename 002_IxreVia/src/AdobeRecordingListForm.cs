@@ -125,7 +125,7 @@ public sealed class AdobeRecordingListForm : Form
         _gridRecordings.RowsDefaultCellStyle.BackColor = Color.Black;
         _gridRecordings.RowsDefaultCellStyle.ForeColor = Color.Gainsboro;
         _gridRecordings.RowsDefaultCellStyle.SelectionBackColor = Color.FromArgb(30, 30, 30);
-        _gridRecordings.RowsDefaultCellStyle.SelectionForeColor = Color.FromArgb(0x27f57b);
+        _gridRecordings.RowsDefaultCellStyle.SelectionForeColor = Color.FromArgb(0x27, 0xf5, 0x7b);
         _gridRecordings.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         _gridRecordings.Columns.Add("crName", "نام نشست");
         _gridRecordings.Columns.Add("crDateCreated", "تاریخ");

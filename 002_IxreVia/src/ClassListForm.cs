@@ -15,7 +15,7 @@ public sealed class ClassListForm : Form
     private List<StudentClasses>? _studentClasses;
 
     private readonly DataGridViewButtonCell _normalButton = new()
-    { FlatStyle = FlatStyle.Flat, Style = { ForeColor = Color.WhiteSmoke, BackColor = Color.Black, Alignment = DataGridViewContentAlignment.MiddleCenter, SelectionForeColor = Color.FromArgb(0x27f57b), SelectionBackColor = Color.FromArgb(32, 32, 32) } };
+    { FlatStyle = FlatStyle.Flat, Style = { ForeColor = Color.WhiteSmoke, BackColor = Color.Black, Alignment = DataGridViewContentAlignment.MiddleCenter, SelectionForeColor = Color.FromArgb(0x27, 0xf5, 0x7b), SelectionBackColor = Color.FromArgb(32, 32, 32) } };
 
     private static Outcome<UserLogin>? _userLoginResponse;
     private static Outcome<List<StudentClasses>>? _getStudentClassesResponse;
@@ -237,7 +237,7 @@ public sealed class ClassListForm : Form
         GridClasses.RowsDefaultCellStyle.BackColor = BackColor;
 
         GridClasses.RowsDefaultCellStyle.SelectionBackColor = Color.FromArgb(30, 30, 30);
-        GridClasses.RowsDefaultCellStyle.SelectionForeColor = Color.FromArgb(0x27f57b);
+        GridClasses.RowsDefaultCellStyle.SelectionForeColor = Color.FromArgb(0x27, 0xf5, 0x7b);
     }
 
     private void CreateGridColumns()
@@ -313,8 +313,8 @@ public sealed class ClassListForm : Form
             actionCellLoadFile.Value = "دانلود فایل ها";
             actionCellLoadUrl.Value = "فهرست نشست ها";
 
-            GridClasses.Rows[rowIndex].Cells["شروع کلاس"] = actionCellJoin;
             GridClasses.Rows[rowIndex].Cells["دانلود"] = actionCellLoadFile;
+            GridClasses.Rows[rowIndex].Cells["شروع کلاس"] = actionCellJoin;
             GridClasses.Rows[rowIndex].Cells["بازیمینی"] = actionCellLoadUrl;
         }
     }

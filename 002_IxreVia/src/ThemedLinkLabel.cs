@@ -10,6 +10,6 @@ public sealed class ThemedLinkLabel : LinkLabel
     {
         LinkColor = Color.WhiteSmoke;
         VisitedLinkColor = Color.WhiteSmoke;
-        ActiveLinkColor = Color.FromArgb(0x27f57b);
+        ActiveLinkColor = Color.FromArgb(0x27, 0xf5, 0x7b);
     }
 }
