@@ -34,6 +34,7 @@ public sealed class AdobeRecordingListForm : Form
 
     protected override void OnHandleCreated(EventArgs e)
     {
+        base.OnHandleCreated(e);
         WindowHelpers.EnableDarkTitleBar(Handle);
     }
 

@@ -143,6 +143,7 @@ public sealed class ChoiceDialog : Form
 
 	protected override void OnHandleCreated(EventArgs e)
 	{
+		base.OnHandleCreated(e);
 		WindowHelpers.EnableDarkTitleBar(Handle);
 	}
 
@@ -154,7 +155,7 @@ public sealed class ChoiceDialog : Form
 		dialogParameters.SetCourses(new PropertyBag[] { CreateOption(1, "OK") });
 		dialogParameters.SetId(1);
 
-		ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
+		using ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
 
 		choiceDialog.StartPosition = ((owner == null) ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent);
 		choiceDialog.ShowDialog(owner);
@@ -172,7 +173,7 @@ public sealed class ChoiceDialog : Form
 		dialogParameters.SetCourses(new PropertyBag[] { CreateOption(1, "تلاش مجدد"), CreateOption(2, "خروج") });
 		dialogParameters.SetId(1);
 
-		ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
+		using ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
 
 		choiceDialog.StartPosition = ((owner == null) ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent);
 		choiceDialog.ShowDialog(owner);
@@ -193,7 +194,7 @@ public sealed class ChoiceDialog : Form
 		dialogParameters.SetCourses(new PropertyBag[] { CreateOption(1, "خروج"), CreateOption(2, "بارگذاری مجدد بها") });
 		dialogParameters.SetId(1);
 
-		ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
+		using ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
 
 		choiceDialog.ShowDialog(owner);
 		PropertyBag selection = choiceDialog.GetSelection();

@@ -211,6 +211,7 @@ public sealed class ClassListForm : Form
 
     protected override void OnHandleCreated(EventArgs e)
     {
+        base.OnHandleCreated(e);
         WindowHelpers.EnableDarkTitleBar(Handle);
     }
 

@@ -32,6 +32,7 @@ public sealed class DownloadForm : Form
 
     protected override void OnHandleCreated(EventArgs e)
     {
+        base.OnHandleCreated(e);
         WindowHelpers.EnableDarkTitleBar(Handle);
     }
 

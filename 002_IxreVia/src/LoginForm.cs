@@ -33,6 +33,7 @@ public sealed class LoginForm : Form
 
     protected override void OnHandleCreated(EventArgs e)
     {
+        base.OnHandleCreated(e);
         WindowHelpers.EnableDarkTitleBar(Handle);
     }
 

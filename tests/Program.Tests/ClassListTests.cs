@@ -79,4 +79,25 @@ public sealed class ClassListTests
         Assert.Null(AppBootstrap.GetToken());
         Assert.True(form.IsDisposed);
     }
+
+    [Fact]
+    public void EachWindowRaisesHandleCreatedOnItsNewHandle()
+    {
+        var dialogParameters = new UserSession();
+        dialogParameters.SetPassword("message");
+
+        foreach (var form in new Form[] { new ClassListForm(), new LoginForm(), new DownloadForm(), new AdobeRecordingListForm("title", "domain", "user", "code", 1, "folder"), new ChoiceDialog(dialogParameters) })
+        {
+            using (form)
+            {
+                _ = form.Handle;
+                var raised = false;
+                form.HandleCreated += (_, _) => raised = true;
+
+                Desktop.Invoke(form, "RecreateHandle");
+
+                Assert.True(raised, form.GetType().Name);
+            }
+        }
+    }
 }
