@@ -1,4 +1,4 @@
-// Stand-in for the class server that the program's ApiClient (002_IxreVia/src/ApiClient.cs) talks to,
+// Stand-in for the class server that the program's ApiClient (src/ApiClient.cs) talks to,
 // which can't be had here. Every answer comes from data.json and files/ (copied beside the built server)
 // and from the request: it checks user name and password, hands out tokens, checks them on later calls,
 // compares the client's version with CurrentVersion, and serves (GET and HEAD) the files the data lists.
