@@ -1,7 +1,3 @@
-internal interface ISessionProvider
-{
-    ISession GetSession();
-}
 /// <summary>
 /// As a struct, a default Range has Start and End both zero.
 /// </summary>

@@ -1,0 +1,4 @@
+internal interface ISessionProvider
+{
+    ISession GetSession();
+}
