@@ -6,19 +6,19 @@ public sealed class ByteCountEventArgs : EventArgs
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     long byteCount;
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public ByteCountEventArgs(long a) : base()
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public ByteCountEventArgs(long byteCount) : base()
     {
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    [MethodImpl(MethodImplOptions.NoInlining)]
     public long GetByteCount()
     {
         return 0L;
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    void SetByteCount(long a)
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    void SetByteCount(long byteCount)
     {
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 public sealed class MessageDialog : Form
@@ -9,19 +10,19 @@ public sealed class MessageDialog : Form
     Label label2;
     Button button1;
     Button button2;
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    [MethodImpl(MethodImplOptions.NoInlining)]
     public MessageDialog(string a, string b, string c, string o, Action s = null, string t = null, Action x = null)
     {
     }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    protected override void OnHandleCreated(EventArgs a)
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected override void OnHandleCreated(EventArgs e)
     {
     }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    protected override void Dispose(bool a)
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected override void Dispose(bool disposing)
     {
     }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    [MethodImpl(MethodImplOptions.NoInlining)]
     void InitializeComponent()
     {
     }
@@ -30,15 +31,15 @@ public sealed class MessageDialog : Form
         public Action okAction;
         public MessageDialog owner;
         public Action cancelAction;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public DialogHandlers() : base()
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void OnOkClicked(object a, EventArgs b)
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void OnOkClicked(object sender, EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void OnCancelClicked(object sender, EventArgs e)
         {
         }

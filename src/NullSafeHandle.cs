@@ -9,7 +9,7 @@ using System.Security.Permissions;
 /// Demands unmanaged-code permission from callers on .NET Framework.
 /// </summary>
 [SecurityPermission(SecurityAction.Demand, UnmanagedCode=true)]
-public sealed class NullSafeHandle : System.Runtime.InteropServices.SafeHandle
+public sealed class NullSafeHandle : SafeHandle
 {
     /// <summary>
     /// Starts with IntPtr.Zero and owns the handle, so it never wraps a real resource.

@@ -1,0 +1,8 @@
+using System;
+
+public sealed class EmptyEventArgs : EventArgs
+{
+	public EmptyEventArgs()
+	{
+	}
+}

@@ -1,8 +1,0 @@
-using System;
-
-public sealed class EmptyEventArgs2 : EventArgs
-{
-	public EmptyEventArgs2()
-	{
-	}
-}
