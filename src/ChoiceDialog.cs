@@ -18,15 +18,14 @@ public sealed class ChoiceDialog : Form
 	private FlatButton _titleButton5;
 
 	/// <summary>
-	/// Window title, body text, options and default choice come from UserSession as username,
-	/// password, courses and id.
+	/// Window title, body text, options and default choice come from the UserSession.
 	/// </summary>
 	public ChoiceDialog(UserSession dialogParameters) : base()
 	{
 		InitializeComponent();
-		Text = dialogParameters.GetUsername();
-		SetupWindowContent(dialogParameters.GetPassword());
-		AssignSelectionsToControls(dialogParameters.GetCourses(), dialogParameters.GetId());
+		Text = dialogParameters.GetTitle();
+		SetupWindowContent(dialogParameters.GetMessage());
+		AssignSelectionsToControls(dialogParameters.GetOptions(), dialogParameters.GetDefaultOption());
 		SetupMinimumSize();
 	}
 
@@ -43,7 +42,7 @@ public sealed class ChoiceDialog : Form
 	private static PropertyBag CreateOption(int value, string text)
 	{
 		PropertyBag option = new PropertyBag();
-		option.SetCount(value);
+		option.SetValue(value);
 		option.SetLabel(text);
 		return option;
 	}
@@ -78,32 +77,28 @@ public sealed class ChoiceDialog : Form
 	{
 		if (selectionOptions != null)
 		{
-			int counter = 0;
-
 			for (int i = 0; i < selectionOptions.Length; i++)
 			{
-				counter += 1;
-
 				var currentItem = selectionOptions[i];
-				Control buttonControl = Controls[string.Format("_titleButton{0}", counter)];
+				Control buttonControl = Controls[string.Format("_titleButton{0}", i + 1)];
 
-				// The option whose count equals defaultValue gets the initial focus.
-				if (currentItem.GetCount() == defaultValue)
+				// The option whose value equals defaultValue gets the initial focus.
+				if (currentItem.GetValue() == defaultValue)
 				{
 					buttonControl.Select();
 				}
 
 				buttonControl.Visible = true;
 
-				// When an option has no label, dirty gives OK and visible gives Cancel; with
-				// neither, the designer text stays.
+				// When an option has no label, an OK option reads OK and a Cancel option reads
+				// Cancel; with neither, the designer text stays.
 				if (string.IsNullOrEmpty(currentItem.GetLabel()))
 				{
-					if (currentItem.GetIsDirty())
+					if (currentItem.GetIsOk())
 					{
 						buttonControl.Text = "&OK";
 					}
-					else if (currentItem.GetIsVisible())
+					else if (currentItem.GetIsCancel())
 					{
 						buttonControl.Text = "&Cancel";
 					}
@@ -116,10 +111,8 @@ public sealed class ChoiceDialog : Form
 				// currentItem is declared inside the loop, so each handler keeps its own option.
 				buttonControl.Click += delegate(object sender, EventArgs e)
 				{
-					if (sender is FlatButton)
+					if (sender is FlatButton button)
 					{
-						FlatButton button = (sender as FlatButton);
-
 						// A button tagged "Exit" ends the process before any selection is stored,
 						// as with _titleButton3.
 						if ((button.Tag != null) && (button.Tag as string == "Exit"))
@@ -150,10 +143,10 @@ public sealed class ChoiceDialog : Form
 	public static void ShowMessage(IWin32Window owner, string message, string title)
 	{
 		UserSession dialogParameters = new UserSession();
-		dialogParameters.SetUsername(title);
-		dialogParameters.SetPassword(message);
-		dialogParameters.SetCourses(new PropertyBag[] { CreateOption(1, "OK") });
-		dialogParameters.SetId(1);
+		dialogParameters.SetTitle(title);
+		dialogParameters.SetMessage(message);
+		dialogParameters.SetOptions(new PropertyBag[] { CreateOption(1, "OK") });
+		dialogParameters.SetDefaultOption(1);
 
 		using ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
 
@@ -168,10 +161,10 @@ public sealed class ChoiceDialog : Form
 	public static bool ShowYesNo(IWin32Window owner, string message)
 	{
 		UserSession dialogParameters = new UserSession();
-		dialogParameters.SetUsername("ورود موفقیت آمیز نبود");
-		dialogParameters.SetPassword(message);
-		dialogParameters.SetCourses(new PropertyBag[] { CreateOption(1, "تلاش مجدد"), CreateOption(2, "خروج") });
-		dialogParameters.SetId(1);
+		dialogParameters.SetTitle("ورود موفقیت آمیز نبود");
+		dialogParameters.SetMessage(message);
+		dialogParameters.SetOptions(new PropertyBag[] { CreateOption(1, "تلاش مجدد"), CreateOption(2, "خروج") });
+		dialogParameters.SetDefaultOption(1);
 
 		using ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
 
@@ -179,7 +172,7 @@ public sealed class ChoiceDialog : Form
 		choiceDialog.ShowDialog(owner);
 		PropertyBag selection = choiceDialog.GetSelection();
 
-		return ((selection != null) && (selection.GetCount() == 1));
+		return ((selection != null) && (selection.GetValue() == 1));
 	}
 
 	/// <summary>
@@ -189,17 +182,17 @@ public sealed class ChoiceDialog : Form
 	public static bool ShowConfirm(IWin32Window owner)
 	{
 		UserSession dialogParameters = new UserSession();
-		dialogParameters.SetUsername("ورود موفقیت آمیز نبود");
-		dialogParameters.SetPassword("در صورت مشاهده نشدن کلاس بها بازگذاری در مدت زمان مقرر، با همکار خود لینک کلاس را بازگذاری کنید. این برنامه جهت اجرا به سامانه یار برای شما نیاز دارد.");
-		dialogParameters.SetCourses(new PropertyBag[] { CreateOption(1, "خروج"), CreateOption(2, "بارگذاری مجدد بها") });
-		dialogParameters.SetId(1);
+		dialogParameters.SetTitle("ورود موفقیت آمیز نبود");
+		dialogParameters.SetMessage("در صورت مشاهده نشدن کلاس بها بازگذاری در مدت زمان مقرر، با همکار خود لینک کلاس را بازگذاری کنید. این برنامه جهت اجرا به سامانه یار برای شما نیاز دارد.");
+		dialogParameters.SetOptions(new PropertyBag[] { CreateOption(1, "خروج"), CreateOption(2, "بارگذاری مجدد بها") });
+		dialogParameters.SetDefaultOption(1);
 
 		using ChoiceDialog choiceDialog = new ChoiceDialog(dialogParameters);
 
 		choiceDialog.ShowDialog(owner);
 		PropertyBag selection = choiceDialog.GetSelection();
 
-		return ((selection != null) && (selection.GetCount() == 2));
+		return ((selection != null) && (selection.GetValue() == 2));
 	}
 
 	protected override void Dispose(bool disposing)

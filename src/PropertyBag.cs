@@ -3,19 +3,19 @@
 /// </summary>
 public sealed class PropertyBag
 {
-    private int _count;
+    private int _value;
     private string? _label;
-    private bool _isDirty;
-    private bool _isVisible;
+    private bool _isOk;
+    private bool _isCancel;
 
-    public int GetCount()
+    public int GetValue()
     {
-        return _count;
+        return _value;
     }
 
-    public void SetCount(int count)
+    public void SetValue(int value)
     {
-        _count = count;
+        _value = value;
     }
 
     public string? GetLabel()
@@ -28,13 +28,13 @@ public sealed class PropertyBag
         _label = label;
     }
 
-    public bool GetIsDirty()
+    public bool GetIsOk()
     {
-        return _isDirty;
+        return _isOk;
     }
 
-    public bool GetIsVisible()
+    public bool GetIsCancel()
     {
-        return _isVisible;
+        return _isCancel;
     }
 }

@@ -35,8 +35,8 @@ internal static class StudentClassesProvider
         }
 
         var dialogParameters = new UserSession();
-        dialogParameters.SetUsername(string.Empty);
-        dialogParameters.SetPassword("لطفاً ...");
+        dialogParameters.SetTitle(string.Empty);
+        dialogParameters.SetMessage("لطفاً ...");
 
         using var waitDialog = new ChoiceDialog(dialogParameters);
         waitDialog.StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;

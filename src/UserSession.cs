@@ -1,47 +1,47 @@
 public sealed class UserSession
 {
-    private string? _username;
-    private string? _password;
-    private int _id;
-    private PropertyBag[]? _courses;
+    private string? _title;
+    private string? _message;
+    private int _defaultOption;
+    private PropertyBag[]? _options;
 
-    public string? GetUsername()
+    public string? GetTitle()
     {
-        return _username;
+        return _title;
     }
 
-    public void SetUsername(string? username)
+    public void SetTitle(string? title)
     {
-        _username = username;
+        _title = title;
     }
 
-    public string? GetPassword()
+    public string? GetMessage()
     {
-        return _password;
+        return _message;
     }
 
-    public void SetPassword(string? password)
+    public void SetMessage(string? message)
     {
-        _password = password;
+        _message = message;
     }
 
-    public int GetId()
+    public int GetDefaultOption()
     {
-        return _id;
+        return _defaultOption;
     }
 
-    public void SetId(int id)
+    public void SetDefaultOption(int defaultOption)
     {
-        _id = id;
+        _defaultOption = defaultOption;
     }
 
-    public PropertyBag[]? GetCourses()
+    public PropertyBag[]? GetOptions()
     {
-        return _courses;
+        return _options;
     }
 
-    public void SetCourses(PropertyBag[]? courses)
+    public void SetOptions(PropertyBag[]? options)
     {
-        _courses = courses;
+        _options = options;
     }
 }

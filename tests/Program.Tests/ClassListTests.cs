@@ -70,7 +70,7 @@ public sealed class ClassListTests
 
         using (Desktop.Answer("_titleButton2", new List<string>()))
         {
-            Desktop.Invoke(form, "InfoForm_Click", null, EventArgs.Empty);
+            Desktop.Invoke(form, "LinkExit_Click", null, EventArgs.Empty);
         }
 
         Assert.False(File.Exists(Path.Combine(_folder, "IxreVia", "Database.dat")));
@@ -84,7 +84,7 @@ public sealed class ClassListTests
     public void EachWindowRaisesHandleCreatedOnItsNewHandle()
     {
         var dialogParameters = new UserSession();
-        dialogParameters.SetPassword("message");
+        dialogParameters.SetMessage("message");
 
         foreach (var form in new Form[] { new ClassListForm(), new LoginForm(), new DownloadForm(), new AdobeRecordingListForm("title", "domain", "user", "code", 1, "folder"), new ChoiceDialog(dialogParameters) })
         {
