@@ -11,7 +11,7 @@ internal static class AppBootstrap
     private static string? _token;
     private static string? _family;
     private static string? _mobile;
-    private static bool _authenticated;
+    private static bool _offline;
     private static Database? _database;
 
     public static string? GetToken()
@@ -44,14 +44,14 @@ internal static class AppBootstrap
         _mobile = mobile;
     }
 
-    public static bool IsAuthenticated()
+    public static bool IsOffline()
     {
-        return _authenticated;
+        return _offline;
     }
 
-    public static void SetAuthenticated(bool authenticated)
+    public static void SetOffline(bool offline)
     {
-        _authenticated = authenticated;
+        _offline = offline;
     }
 
     /// <summary>

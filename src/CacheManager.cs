@@ -139,7 +139,7 @@ internal static class CacheManager
     /// <summary>
     /// Called when a second start hands over: the main window is restored and brought to the front.
     /// </summary>
-    public static void ProcessArguments()
+    public static void ShowMainWindow()
     {
         var mainWindow = Application.OpenForms.OfType<ClassListForm>().FirstOrDefault();
 
@@ -190,14 +190,14 @@ internal static class CacheManager
 
         foreach (var file in files)
         {
-            using var store = new DownloadForm
+            using var downloadForm = new DownloadForm
             {
                 sourceUrl = file.FileAddress,
                 targetPath = Path.Combine(title, file.FileName),
                 title = file.FileName
             };
 
-            if (store.ShowDialog() != DialogResult.OK)
+            if (downloadForm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }

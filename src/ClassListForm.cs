@@ -140,16 +140,16 @@ public sealed class ClassListForm : Form
                 var uri = _userLoginResponse.GetValue().LinkApplication;
                 var fileName = "نسخه جدید" + Path.GetFileName(new Uri(uri).LocalPath);
 
-                var store = new DownloadForm
+                var downloadForm = new DownloadForm
                 {
                     sourceUrl = uri,
                     targetPath = fileName,
                     title = "دریافت به روز رسانی"
                 };
 
-                if (store.ShowDialog(this) == DialogResult.OK)
+                if (downloadForm.ShowDialog(this) == DialogResult.OK)
                 {
-                    CacheManager.RunFile(store.targetPath, string.Empty);
+                    CacheManager.RunFile(downloadForm.targetPath, string.Empty);
                 }
             }
 
@@ -162,14 +162,14 @@ public sealed class ClassListForm : Form
         {
             _studentClasses = _getStudentClassesResponse.GetValue();
 
-            AppBootstrap.SetAuthenticated(false);
+            AppBootstrap.SetOffline(false);
 
             CacheManager.SaveStudentClasses(_studentClasses);
         }
         else
         {
             _studentClasses = CacheManager.LoadStudentClasses(out var response);
-            AppBootstrap.SetAuthenticated(true);
+            AppBootstrap.SetOffline(true);
 
             if (_studentClasses == null)
             {
@@ -203,7 +203,7 @@ public sealed class ClassListForm : Form
 
         LblOwner.Text += AppBootstrap.GetFamily();
 
-        if (AppBootstrap.IsAuthenticated())
+        if (AppBootstrap.IsOffline())
         {
             LblOwner.Text += " [آفلاین]";
         }
@@ -303,7 +303,7 @@ public sealed class ClassListForm : Form
 
             GridClasses.Rows[rowIndex].Tag = studentClass;
 
-            GridClasses.Rows[rowIndex].Cells["ردیف کلاس"].Value = studentClass.ClassTitle.ExpandDigitPlaceholders();
+            GridClasses.Rows[rowIndex].Cells["ردیف کلاس"].Value = studentClass.ClassTitle.ReplaceDigits();
             GridClasses.Rows[rowIndex].Cells["موضوع"].Value = studentClass.ClassTeacher;
 
             var actionCellJoin = (DataGridViewButtonCell)_normalButton.Clone();
@@ -332,8 +332,6 @@ public sealed class ClassListForm : Form
             return;
         }
 
-        _ = GridClasses.Rows[e.RowIndex].Cells[e.ColumnIndex];
-
         var studentClass = GridClasses.Rows[e.RowIndex].Tag as StudentClasses;
 
         if (studentClass == null)
@@ -343,7 +341,7 @@ public sealed class ClassListForm : Form
 
         var columnName = GridClasses.Columns[e.ColumnIndex].Name;
 
-        if (AppBootstrap.IsAuthenticated())
+        if (AppBootstrap.IsOffline())
         {
             if (columnName == "شروع کلاس" || columnName == "بازیمینی")
             {
@@ -424,7 +422,7 @@ public sealed class ClassListForm : Form
     {
         if (message.Msg == NativeMethods.MessageId)
         {
-            CacheManager.ProcessArguments();
+            CacheManager.ShowMainWindow();
         }
 
         base.WndProc(ref message);
@@ -509,7 +507,7 @@ public sealed class ClassListForm : Form
         LinkExit.TabStop = true;
         LinkExit.Text = "خروج از نرم افزار";
         LinkExit.TextAlign = ContentAlignment.TopRight;
-        LinkExit.Click += InfoForm_Click;
+        LinkExit.Click += LinkExit_Click;
         // 
         // ClassListForm
         // 
@@ -535,7 +533,7 @@ public sealed class ClassListForm : Form
 
     }
 
-    private void InfoForm_Click(object? sender, EventArgs eventArgs)
+    private void LinkExit_Click(object? sender, EventArgs eventArgs)
     {
         if (ChoiceDialog.ShowConfirm(this))
         {

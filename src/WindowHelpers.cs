@@ -21,7 +21,7 @@ internal static class WindowHelpers
         return Convert.ToInt32(x * graphics.DpiX / 96f);
     }
 
-    internal static string ExpandDigitPlaceholders(this string input)
+    internal static string ReplaceDigits(this string input)
     {
         var answer = new System.Text.StringBuilder();
 
@@ -33,9 +33,7 @@ internal static class WindowHelpers
             {
                 int index = int.Parse(string.Format("{0}", c));
 
-                char newChar = to[index];
-
-                answer.Append(newChar);
+                answer.Append(to[index]);
             }
             else
             {

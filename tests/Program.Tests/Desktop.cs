@@ -35,7 +35,7 @@ internal static class Desktop
         AppBootstrap.SetToken(null);
         AppBootstrap.SetFamily(null);
         AppBootstrap.SetMobile(null);
-        AppBootstrap.SetAuthenticated(false);
+        AppBootstrap.SetOffline(false);
 
         foreach (var name in new[] { "_userLoginResponse", "_getStudentClassesResponse" })
         {
